@@ -18,9 +18,8 @@ public static class SettingsManager
     {
         get 
         {
-            string settingsDirPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData)
+            return Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData)
                                     + "\\" + c_strSettingsFolderName;
-            return settingsDirPath;
         }
     }
 
@@ -31,8 +30,7 @@ public static class SettingsManager
     {
         get
         {
-            string settingsFilePath = SettingsDirPath + "\\" + c_strSettingsFileName;
-            return settingsFilePath; 
+            return SettingsDirPath + "\\" + c_strSettingsFileName;
         }
     }
 
