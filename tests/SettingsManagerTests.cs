@@ -7,14 +7,21 @@ using Xunit;
 /// Tests of saving and loading settings.xml; each test points the application-data folder
 /// (XDG_CONFIG_HOME on Linux) at a new temporary folder
 /// </summary>
-public class SettingsManagerTests
+public class SettingsManagerTests : IDisposable
 {
+    readonly string tempRoot = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+
     public SettingsManagerTests()
     {
         // The folder must exist, or .NET gives an empty path; the settings land beside it.
-        string config = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName(), "config");
+        string config = Path.Combine(tempRoot, "config");
         Directory.CreateDirectory(config);
         Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", config);
+    }
+
+    public void Dispose()
+    {
+        Directory.Delete(tempRoot, true);
     }
 
     static void WriteSettingsFile(string xml)
